@@ -86,7 +86,7 @@ namespace QuanoTro
         /// <summary>
         /// Only sets the flag; printing stops only where the caller checks canceled.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             canceled = true;
              
@@ -129,7 +129,7 @@ namespace QuanoTro
             this.buttonCancel.TextLarge = "button1";
             this.buttonCancel.TextSmall = "";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new EventHandler(this.button1_Click);
+            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
             // 
             // PrintingNow
             // 
